@@ -1,0 +1,4 @@
+public interface ISettingsService
+{
+    T Get<T>(string key, T defaultValue);
+}
