@@ -68,9 +68,9 @@ public class GooglePlayManager : MonoBehaviour {
 	}
 	
 	public bool IsPlayServicesAvailable(){
-		AndroidJavaClass uc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject currentActivity = uc.GetStatic<AndroidJavaObject>("currentActivity");
-		AndroidJavaObject packageManager = currentActivity.Call<AndroidJavaObject>("getPackageManager");
+		using AndroidJavaClass uc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		using AndroidJavaObject currentActivity = uc.GetStatic<AndroidJavaObject>("currentActivity");
+		using AndroidJavaObject packageManager = currentActivity.Call<AndroidJavaObject>("getPackageManager");
 		 
 		Debug.Log(" ********LaunchOtherApp ");
 		AndroidJavaObject launchIntent = null;
@@ -80,7 +80,7 @@ public class GooglePlayManager : MonoBehaviour {
 		} catch (System.Exception e) {
 			Debug.Log ("exception" + e.Message);
 		}
-		
+		launchIntent?.Dispose();
 		
 		if (launchIntent == null) {
 			return false;

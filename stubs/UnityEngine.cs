@@ -41,8 +41,9 @@ public static class Social
     }
     public static void ShowLeaderboardUI() => Debug.Log($"Leaderboard {Active.defaultLeaderboard} shown");
 }
-public class AndroidJavaObject
+public class AndroidJavaObject : IDisposable
 {
+    public void Dispose() { }
     public T Call<T>(string method, params object[] args) where T : new() =>
         method == "getLaunchIntentForPackage" && !(Environment.GetEnvironmentVariable("ANDROID_PACKAGES") ?? "").Split(',').Contains(args[0]) ? default : new();
 }

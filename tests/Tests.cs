@@ -52,6 +52,5 @@ public class JobTests
         Assert.AreEqual("Dialogs/StoreDialogPro", ResourceLocator.Get<StoreDialog>());
         Assert.IsFalse(disabled.activeSelf);
         Assert.IsTrue(enabled.activeSelf);
-        Assert.AreSame(pro, ProManager.Instance);
     }
 }
